@@ -1,0 +1,8 @@
+namespace ConvertUIElementToImage
+{
+    using System.Windows;
+
+    public partial class App : Application
+    {
+    }
+}
