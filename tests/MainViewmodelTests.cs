@@ -1,0 +1,29 @@
+namespace ConvertUIElementToImage.Tests
+{
+    using System.Linq;
+    using ConvertUIElementToImage.ViewModel;
+    using Xunit;
+
+    public class MainViewmodelTests
+    {
+        /// <summary>
+        /// The Start job: a new view model, as MainWindow sets it, holds the four locations in
+        /// order, each with its own areas.
+        /// </summary>
+        [Fact]
+        public void NewViewmodelHoldsEachLocationWithItsOwnAreas()
+        {
+            MainViewmodel viewmodel = new MainViewmodel();
+
+            Assert.Equal(
+                new[]
+                {
+                    "Ahmedabad: Kankaria, Swapnasrusthi, Scien city",
+                    "Jamnagar: Lal quila, lake view",
+                    "Junagadh: Shilalekh, Girnar, Zoo",
+                    "Delhi: chandani chowk, Akshradham, Qutub minar",
+                },
+                viewmodel.Locations.Select(location => location.LocationName + ": " + string.Join(", ", location.AreaList.Select(area => area.AreaName))));
+        }
+    }
+}
