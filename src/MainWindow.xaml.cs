@@ -34,9 +34,9 @@ namespace ConvertUIElementToImage
                 double width = presenter.ActualWidth;
                 double height = presenter.ActualHeight;
 
-                // At 100 dpi against WPF's 96, a 300 by 200 presenter gives a 300 by 200 pixel
-                // bitmap that is drawn at about 288 by 192 device-independent units.
-                RenderTargetBitmap bitmap = new RenderTargetBitmap((int)Math.Round(width), (int)Math.Round(height), 100d, 100d, PixelFormats.Default);
+                // At 96 dpi, WPF's device-independent unit, a 300 by 200 presenter gives a 300 by
+                // 200 pixel bitmap that holds all of it, one pixel to one unit.
+                RenderTargetBitmap bitmap = new RenderTargetBitmap((int)Math.Round(width), (int)Math.Round(height), 96d, 96d, PixelFormats.Default);
                 DrawingVisual visual = new DrawingVisual();
                 using (DrawingContext context = visual.RenderOpen())
                 {
