@@ -7,8 +7,8 @@ namespace ConvertUIElementToImage.Tests
     public class MainViewmodelTests
     {
         /// <summary>
-        /// The Start job: a new view model, as MainWindow sets it, holds the four locations in
-        /// order, each with its own areas.
+        /// A new view model, as MainWindow sets it for its data context, holds the four locations
+        /// in order, each with its own areas.
         /// </summary>
         [Fact]
         public void NewViewmodelHoldsEachLocationWithItsOwnAreas()
