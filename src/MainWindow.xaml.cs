@@ -24,7 +24,7 @@ namespace ConvertUIElementToImage
             // Finds the first ScrollViewer inside the tree's template; its ItemsPresenter holds
             // the item content, so the snapshot covers the laid-out items rather than only the
             // viewport.
-            ScrollViewer scrollViewer = this.GetTemplateChildByName(LocationTreeView);
+            ScrollViewer scrollViewer = this.FindFirstScrollViewer(LocationTreeView);
             if (scrollViewer != null)
             {
                 ItemsPresenter presenter = scrollViewer.Content as ItemsPresenter;
@@ -57,7 +57,7 @@ namespace ConvertUIElementToImage
         /// Depth-first search that returns the first ScrollViewer anywhere below parent, or null
         /// when there is none, for example before the template is applied.
         /// </summary>
-        public ScrollViewer GetTemplateChildByName(DependencyObject parent)
+        public ScrollViewer FindFirstScrollViewer(DependencyObject parent)
         {
             int childCount = VisualTreeHelper.GetChildrenCount(parent);
             for (int index = 0; index < childCount; index++)
@@ -70,7 +70,7 @@ namespace ConvertUIElementToImage
                     return child as ScrollViewer;
                 }
 
-                ScrollViewer result = this.GetTemplateChildByName(child);
+                ScrollViewer result = this.FindFirstScrollViewer(child);
                 if (result != null)
                 {
                     return result;
